@@ -9,7 +9,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
             set { m_Errorhandler = value; }
         }
 
-        public static dSPACE.BusNavigator.Internal.DialogResultCode Show(int messageCode, dSPACE.BusNavigator.Internal.Severity severity, dSPACE.BusNavigator.Internal.DialogFormat dlgFormat, string[] messageParamenter)
+        public static dSPACE.BusNavigator.Internal.DialogResultCode Show(int messageCode, dSPACE.BusNavigator.Internal.Severity severity, dSPACE.BusNavigator.Internal.DialogFormat dlgFormat, string[] messageParameter)
         {            
             dSPACE.BusNavigator.Internal.DialogResultCode dlgResCode = 0;
             if (m_Errorhandler != null)
@@ -18,7 +18,7 @@ namespace ControlDesk.BusNavigatorInterfacesCD
                 cdError.MessageCode = messageCode;
                 cdError.DialogInfo = dlgFormat;
                 cdError.Severity = severity;
-                cdError.MessageParameter = messageParamenter;
+                cdError.MessageParameter = messageParameter;
 
                 // Commit the message.
                 dlgResCode = m_Errorhandler.CommitMessage(cdError);
